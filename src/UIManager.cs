@@ -254,7 +254,15 @@ public class UIManager : MonoBehaviour
     }
     public void ads()
     {
-       
+        Advertisement.Show("rewardedVideo", new ShowOptions { resultCallback = HandleShowResult });
+    }
+    void HandleShowResult(ShowResult result)
+    {
+        if (result == ShowResult.Finished)
+        {
+            ScoreManager.instance.IncrementadCoin();
+            coins.text = " " + PlayerPrefs.GetInt("Coins").ToString();
+        }
     }
     public void back1()
     {
