@@ -35,7 +35,7 @@ public static class Program
     }
 
     // The only scene: the old one's objects are gone, so their instance fields read null, as Unity reports them.
-    public static void LoadScene(string sceneName)
+    static void LoadScene(string sceneName)
     {
         ScoreManager.instance = null;
         UIManager.instance = null;
