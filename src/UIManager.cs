@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
-using UnityEngine.Purchasing;
 using UnityEngine.Advertisements;
 public class UIManager : MonoBehaviour
 {

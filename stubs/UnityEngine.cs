@@ -93,11 +93,3 @@ namespace UnityEngine.SceneManagement
         }
     }
 }
-
-namespace UnityEngine.Purchasing
-{
-    // Only named by UIManager's using; a namespace exists only where a type stands in it.
-    class Placeholder
-    {
-    }
-}
